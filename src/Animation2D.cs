@@ -61,7 +61,7 @@ public class Animation2D : MonoBehaviour
         renderer.material.SetTextureOffset("_MainTex", offset);
         renderer.material.SetTextureScale("_MainTex", size);
 
-        if (!bLoop && index >= (totalCells - 1))
+        if (!bLoop && index == 0 && uFrameID >= totalCells)
         {
             bPlay = false;
             gameObject.SetActiveRecursively(false);

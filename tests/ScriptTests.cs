@@ -34,11 +34,14 @@ public class ScriptTests
             once.Update();
         }
         Assert.Equal(new Vector2(0.75f, 0.75f), Shown(looping));
+        Assert.Equal(new Vector2(0.75f, 0.75f), Shown(once));
+        Assert.True(once.gameObject.active);
+        looping.Update();
+        once.Update();
+        Assert.Equal(new Vector2(0, 0.75f), Shown(looping));
         Assert.False(once.bPlay);
         Assert.False(once.gameObject.active);
         Assert.Equal(0, once.uFrameID);
-        looping.Update();
-        Assert.Equal(new Vector2(0, 0.75f), Shown(looping));
     }
 
     [Fact]
